@@ -538,20 +538,18 @@ namespace KNmMelreliaBD
             {
                 InicializaServer();
 
-                object[]In = (object[])pDataIN;
-                int intConsultaa = com.EjecutarSQL(In, out pDataTEMP, out pStError);
+                IN = (object[])pDataIN;
+                intConsulta = com.EjecutarSQL(IN, out pDataTEMP, out pStError);
                 pDataOUT = pDataTEMP;
-                return intConsultaa;
+                return intConsulta;
             }
             catch (TimeoutException)
             {
                 InicializaServer();
-                object[] In = (object[])pDataIN;
-                object[] pDataaaTEMP;
-                
-                int intConsultaa = com.EjecutarSQL(In, out pDataaaTEMP, out pStError);
-                pDataOUT = pDataaaTEMP;
-                return intConsultaa;
+                IN = (object[])pDataIN;
+                intConsulta = com.EjecutarSQL(IN, out pDataTEMP, out pStError);
+                pDataOUT = pDataTEMP;
+                return intConsulta;
             }
             catch (Exception exp)
             {
@@ -595,10 +593,6 @@ namespace KNmMelreliaBD
         {
             object[] IN, vDataOUT;
             int intConsulta;
-            object[] In, pDataOUTTEMP;
-            int intConsultaa;
-            object[] INN, vDataOUTaa;
-            int intConsultaaa;
             try
             {
                 IN = (object[])pDataIn;
@@ -614,21 +608,21 @@ namespace KNmMelreliaBD
             {
                 InicializaServer();
 
-                In = (object[])pDataIn;
-                intConsultaa = com.Progreso(In, out pDataOUTTEMP, out pStError);
-                pDataOut = pDataOUTTEMP;
+                IN = (object[])pDataIn;
+                intConsulta = com.Progreso(IN, out vDataOUT, out pStError);
+                pDataOut = vDataOUT;
 
-                return intConsultaa;
+                return intConsulta;
             }
             catch (TimeoutException)
             {
                 InicializaServer();
 
-                INN = (object[])pDataIn;
-                intConsultaaa = com.Progreso(INN, out vDataOUTaa, out pStError);
-                pDataOut = vDataOUTaa;
+                IN = (object[])pDataIn;
+                intConsulta = com.Progreso(IN, out vDataOUT, out pStError);
+                pDataOut = vDataOUT;
 
-                return intConsultaaa;
+                return intConsulta;
             }
             catch (Exception exp)
             {
