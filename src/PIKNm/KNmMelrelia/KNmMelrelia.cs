@@ -472,8 +472,7 @@ namespace KNmMelreliaBD
             try
             {
                 object[] IN = (object[])pDataIN;
-                int inta = com.GenerarRMT(IN);
-                return inta;
+                return com.GenerarRMT(IN);
             }
             catch (System.ServiceModel.FaultException e)
             {
