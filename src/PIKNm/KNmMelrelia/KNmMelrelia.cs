@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using Midas;
 
 using System.ServiceModel;
-using System.ServiceModel.Configuration;
-using System.Net.Security;
 using KactusDiscovery;
 
 
